@@ -1,0 +1,10 @@
+namespace MarioSprint0
+{
+    /// <summary>
+    /// Flag sliding down a flagpole.
+    /// </summary>
+    public interface IDownFlagpole
+    {
+        void ChangeToLeft();
+    }
+}

@@ -38,9 +38,13 @@ namespace MarioSprint0 {
         public static int BigMarioHeight { get { return 32; } }
         public const int PixelWidth = 16;
         public const int PixelHeight = 16;
+        public const int zeroCoord = 0;
+        public const int onePowerUp = 1;
         public const float MarioRightAcceleration = 1.5f;
         public const float MarioLeftAcceleration = -1.5f;
         public const float MarioJumpAcceleration = -2.4f;
+        public const float MarioRunSpeed = MarioRightAcceleration;
+        public const float MarioJump = MarioJumpAcceleration;
         public const int ShellInitialVelocity = 8;
         public const int ShellVelocity = 10;
         /// <summary>

@@ -6,9 +6,12 @@ namespace MarioSprint0
     /// Contract for one form of the player's figure. Each transition method replaces mario.state,
     /// and some states return themselves to leave the state unchanged.
     /// </summary>
-    interface IMarioState
+    public interface IMarioState
     {
 
+        /// <summary>
+        /// True while Mario is sliding down a wall.
+        /// </summary>
         bool inWallSlide { get; }
 
         void Draw(Vector2 position, Color tintColor);
@@ -19,12 +22,18 @@ namespace MarioSprint0
         
         float AccelerateRight();
 
+        /// <summary>
+        /// Returns the horizontal acceleration this state applies when moving left.
+        /// </summary>
         float AccelerateLeft();
 
         void Idle();
 
         void Jump();
 
+        /// <summary>
+        /// Picks the right ground state, for example after landing.
+        /// </summary>
         void DetermineGroundState();
 
         void Crouch();

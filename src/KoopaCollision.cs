@@ -121,7 +121,7 @@ namespace MarioSprint0
                     koopa.collisionTimer = 20;
                 }
             }
-            else if (side == CollisionSide.None && koopa.Velocity.X == 0)
+            else if (side == CollisionSide.Left && koopa.Velocity.X == 0)
             {
                 koopa.TurnLeft();
             }

@@ -104,8 +104,7 @@ namespace MarioSprint0
 
 		public void Flagpole()
 		{
-			// Reaching the flagpole from this state uses the left-facing flagpole state.
-			mario.state = new BigLeftFlagpoleMario (mario);
+			mario.state = new BigRightFlagpoleMario (mario);
 		}
 
 		public void Fall()

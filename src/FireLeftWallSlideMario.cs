@@ -114,7 +114,7 @@ namespace MarioSprint0
 
         public void Stand()
         {
-            mario.state = new FireLeftIdleMario(mario);
+            mario.state = this;
         }
 
         public bool IsBig() { return true; }

@@ -97,8 +97,7 @@ namespace MarioSprint0
 
         public void Flagpole()
         {
-            // Reaching the flagpole from this state uses a big-form pole state, not a fire one.
-            mario.state = new BigLeftFlagpoleMario(mario);
+            mario.state = new FireRightFlagpoleMario(mario);
         }
 
 

@@ -1,5 +1,8 @@
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using Xunit;
 
@@ -15,12 +18,15 @@ namespace MarioSprint0.Tests
     {
         public const int Tile = 48;
 
+        private static Game1 game;
+
         /// <summary>
-        /// A new game, run past the 120-frame lives screen into level 1-1.
+        /// The one game of this process (the factories fill static maps once), put back to the
+        /// state Game1.Initialize gives and run past the 120-frame lives screen into level 1-1.
         /// </summary>
         public static Game1 Start()
         {
-            Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+            Ready();
             Constant.isInformationScreen = true;
             Constant.MarioLives = 3;
             Constant.checkPoint = false;
@@ -29,12 +35,33 @@ namespace MarioSprint0.Tests
             HudData.Score = 0;
             HudData.Coins = 0;
             LevelPauseState.SetAllUpdateState();
-            Game1 game = new Game1();
-            game.IsFixedTimeStep = false;
-            game.RunOneFrame();
             InformationScreen.NextLevel("World 1-1");
-            Frames(game, Constant.InformationScreenDuration + 1);
+            SoundFactory.ResetHurryUp();
+            Level level = Level(game);
+            level.currentLevel = new Level1_1(level);
+            ObjectController.Initialize(level);
+            level.Load();
+            Camera.Initialize();
+            for (int i = 0; i < Constant.InformationScreenDuration + 2; i++)
+            {
+                game.RunOneFrame();
+            }
             return game;
+        }
+
+        /// <summary>
+        /// The game's level once the game is initialized, for tests that build objects directly.
+        /// </summary>
+        public static Level Ready()
+        {
+            if (game == null)
+            {
+                Directory.SetCurrentDirectory(AppContext.BaseDirectory);
+                game = new Game1();
+                game.IsFixedTimeStep = false;
+                game.RunOneFrame();
+            }
+            return Level(game);
         }
 
         public static Level Level(Game1 game)
@@ -42,12 +69,39 @@ namespace MarioSprint0.Tests
             return (Level)typeof(Game1).GetField("level", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
         }
 
+        public static MarioPlayer Mario(Game1 game)
+        {
+            return (MarioPlayer)Level(game).Player;
+        }
+
+        /// <summary>
+        /// Every object the controller holds, whatever its list.
+        /// </summary>
+        public static List<IInteractiveObject> Objects()
+        {
+            List<IInteractiveObject> all = new List<IInteractiveObject>();
+            foreach (string name in new[] { "dynamicList", "staticList", "noCollideList" })
+            {
+                all.AddRange(((IEnumerable)typeof(ObjectController).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Cast<IInteractiveObject>());
+            }
+            return all;
+        }
+
         public static void Frames(Game1 game, int count)
         {
             for (int i = 0; i < count; i++)
             {
-                game.RunOneFrame();
+                Step(game);
             }
+        }
+
+        /// <summary>
+        /// One frame of the game's update; drawing is left out to keep the tests quick.
+        /// </summary>
+        public static void Step(Game1 game)
+        {
+            game.SuppressDraw();
+            game.RunOneFrame();
         }
 
         /// <summary>
@@ -58,7 +112,7 @@ namespace MarioSprint0.Tests
             for (int i = 0; i < count; i++)
             {
                 command.Execute();
-                game.RunOneFrame();
+                Step(game);
             }
         }
     }

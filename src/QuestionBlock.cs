@@ -71,8 +71,8 @@ namespace MarioSprint0
             // Stores the sprite width and height into a member variable of this class
             spriteWidth = ((int)(blockSpriteWidth * Constant.Scale));
             spriteHeight = ((int)(blockSpriteHeight * Constant.Scale));
-            // Type 1 builds its coin here, type 3 builds its extra life here, and type 2 waits for
-            // the bump, because the power-up depends on Mario's size at that moment.
+            // Type 1 builds its coin here; types 2 and 3 wait for the bump, and the power-up
+            // depends on Mario's size at that moment.
             if (type == 1) // coin
             {
                 // The coin position uses the unscaled block height and half of it as offsets.
@@ -90,7 +90,6 @@ namespace MarioSprint0
             {
                 itemPosition.X = currentPosition.X;
                 itemPosition.Y = currentPosition.Y - (blockSpriteHeight * 3);
-                item = new OneUp(itemPosition);
             }
         }
 
@@ -121,6 +120,10 @@ namespace MarioSprint0
                 {
                     item = new PowerUp(itemPosition, true);
                 }
+            }
+            if (type == 3 && !bumped && !bumping)
+            {
+                item = new OneUp(itemPosition);
             }
             if (!bumping)
             {

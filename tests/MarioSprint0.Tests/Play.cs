@@ -21,8 +21,8 @@ namespace MarioSprint0.Tests
         private static Game1 game;
 
         /// <summary>
-        /// The one game of this process (the factories fill static maps once), put back to the
-        /// state Game1.Initialize gives and run past the 120-frame lives screen into level 1-1.
+        /// The one game of this process (the factories fill static maps once), given a new Level
+        /// joined up as Game1.Initialize does and run past the 120-frame lives screen into 1-1.
         /// </summary>
         public static Game1 Start()
         {
@@ -37,10 +37,11 @@ namespace MarioSprint0.Tests
             LevelPauseState.SetAllUpdateState();
             InformationScreen.NextLevel("World 1-1");
             SoundFactory.ResetHurryUp();
-            Level level = Level(game);
-            level.currentLevel = new Level1_1(level);
+            Level level = new Level();
+            typeof(Game1).GetField("level", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(game, level);
             ObjectController.Initialize(level);
             level.Load();
+            ControllerCommandHandler.Initialize(game, level);
             Camera.Initialize();
             for (int i = 0; i < Constant.InformationScreenDuration + 2; i++)
             {
@@ -85,6 +86,11 @@ namespace MarioSprint0.Tests
                 all.AddRange(((IEnumerable)typeof(ObjectController).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Cast<IInteractiveObject>());
             }
             return all;
+        }
+
+        public static int ScoreGraphics()
+        {
+            return ((IEnumerable)typeof(GraphicManager).GetField("spriteList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).OfType<ScoreGraphic>().Count();
         }
 
         public static void Frames(Game1 game, int count)

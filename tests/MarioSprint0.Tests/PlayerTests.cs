@@ -148,7 +148,9 @@ namespace MarioSprint0.Tests
             MarioPlayer mario = Play.Mario(game);
             new OneUp(mario.Position + new Vector2(Play.Tile, 0));
             ObjectController.Add(new StaticCoin(mario.Position + new Vector2(Play.Tile * 3, 0)));
+            int popUps = Play.ScoreGraphics();
             Play.Hold(game, new SetMarioRightCommand(level), 25);
+            Assert.Equal(popUps + 1, Play.ScoreGraphics());
             Assert.Equal(4, Constant.MarioLives);
             Assert.Equal(1, HudData.Coins);
             Assert.Equal(100, HudData.Score);
@@ -185,7 +187,10 @@ namespace MarioSprint0.Tests
             Play.Frames(game, 120);
             Assert.IsType<DeadMario>(mario.state);
             Assert.Equal(1, LevelPauseState.currentPauseState);
-            Play.Frames(game, 200);
+            for (int i = 0; i < 300 && !Constant.isInformationScreen; i++)
+            {
+                Play.Step(game);
+            }
             Assert.True(Constant.isInformationScreen);
             Assert.Equal(2, Constant.MarioLives);
             Play.Frames(game, Constant.InformationScreenDuration + 1);

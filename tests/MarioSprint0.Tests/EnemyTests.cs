@@ -21,15 +21,6 @@ namespace MarioSprint0.Tests
             return enemy;
         }
 
-        private static void FireMario(Game1 game)
-        {
-            Level level = Play.Level(game);
-            new PowerUp(level.Player.Position, false);
-            Play.Frames(game, 60);
-            new PowerUp(level.Player.Position, true);
-            Play.Frames(game, 60);
-        }
-
         [Fact]
         public void GoombaWalksTurnsAtABlockAndIsStompedFlat()
         {
@@ -65,7 +56,7 @@ namespace MarioSprint0.Tests
             Assert.IsType<BumpedGoomba>(onBrick.state);
             Assert.Equal(200, HudData.Score);
             Play.Frames(game, 40);
-            FireMario(game);
+            Play.PowerUp(game, true);
             Goomba burnt = Add(new Goomba(Floor(game, 6)));
             new FireballCommand(level).Execute();
             Play.Frames(game, 30);
@@ -171,7 +162,7 @@ namespace MarioSprint0.Tests
 
             game = Play.Start();
             level = Play.Level(game);
-            FireMario(game);
+            Play.PowerUp(game, true);
             for (int row = 5; row < 13; row++)
             {
                 ObjectController.Add(BlockFactory.MakeStairBlock(new Vector2(Floor(game, 3).X, row * Play.Tile), false));

@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Microsoft.Xna.Framework;
 using System.Reflection;
 using Xunit;
 
@@ -86,6 +87,21 @@ namespace MarioSprint0.Tests
                 all.AddRange(((IEnumerable)typeof(ObjectController).GetField(name, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Cast<IInteractiveObject>());
             }
             return all;
+        }
+
+        /// <summary>
+        /// Gives the player a mushroom, and a fire flower after it when fire is asked for, each
+        /// made where the player stands.
+        /// </summary>
+        public static void PowerUp(Game1 game, bool fire)
+        {
+            new PowerUp(Level(game).Player.Position, false);
+            Frames(game, 60);
+            if (fire)
+            {
+                new PowerUp(Level(game).Player.Position, true);
+                Frames(game, 60);
+            }
         }
 
         public static int ScoreGraphics()

@@ -118,12 +118,7 @@ namespace MarioSprint0.Tests
             Game1 game = Play.Start();
             Level level = Play.Level(game);
             MarioPlayer mario = Play.Mario(game);
-            new PowerUp(mario.Position + new Vector2(Play.Tile * 2, 0), false);
-            Play.Hold(game, new SetMarioRightCommand(level), 20);
-            Play.Frames(game, 60);
-            new PowerUp(mario.Position + new Vector2(Play.Tile * 2, -Play.Tile), true);
-            Play.Hold(game, new SetMarioRightCommand(level), 20);
-            Play.Frames(game, 60);
+            Play.PowerUp(game, true);
             Assert.IsType<FireRightIdleMario>(mario.state);
             Assert.Same(mario, level.Player);
             FireballCommand fireball = new FireballCommand(level);
@@ -166,9 +161,7 @@ namespace MarioSprint0.Tests
             Game1 game = Play.Start();
             Level level = Play.Level(game);
             MarioPlayer mario = Play.Mario(game);
-            new PowerUp(mario.Position + new Vector2(Play.Tile * 2, 0), false);
-            Play.Hold(game, new SetMarioRightCommand(level), 20);
-            Play.Frames(game, 60);
+            Play.PowerUp(game, false);
             ObjectController.Add(new Goomba(mario.Position + new Vector2(Play.Tile * 2, Play.Tile)));
             Play.Frames(game, 150);
             Assert.True(mario.IsSmall());

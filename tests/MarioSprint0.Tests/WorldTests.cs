@@ -31,14 +31,6 @@ namespace MarioSprint0.Tests
             return block;
         }
 
-        private static void Grow(Game1 game)
-        {
-            Level level = Play.Level(game);
-            new PowerUp(level.Player.Position + new Vector2(Play.Tile * 2, 0), false);
-            Play.Hold(game, new SetMarioRightCommand(level), 20);
-            Play.Frames(game, 60);
-        }
-
         [Fact]
         public void SmallMarioBumpsABrickAndBigMarioBreaksIt()
         {
@@ -47,7 +39,7 @@ namespace MarioSprint0.Tests
             Assert.Contains(brick, Play.Objects());
             Assert.True(brick.Solid);
             Assert.Equal(0, HudData.Score);
-            Grow(game);
+            Play.PowerUp(game, false);
             int score = HudData.Score;
             brick = BumpFromBelow(game, BlockFactory.MakeBrickBlock(At(3)));
             Assert.DoesNotContain(brick, Play.Objects());

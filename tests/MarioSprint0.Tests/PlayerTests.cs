@@ -219,6 +219,7 @@ namespace MarioSprint0.Tests
             HudData.Time = 101;
             Play.Frames(game, 31);
             Assert.Equal(100, HudData.Time);
+            Assert.True((bool)typeof(SoundFactory).GetField("hurryUp", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null));
             HudData.Time = 1;
             Play.Frames(game, 31);
             Assert.Equal(0, HudData.Time);

@@ -31,7 +31,7 @@ namespace MarioSprint0.Tests
             Play.Frames(game, 60);
             Assert.IsType<RightMovingGoomba>(walker.state);
             Assert.True(walker.Velocity.X > 0);
-            Goomba goomba = Add(new Goomba(Floor(game, -1) - new Vector2(0, 0)));
+            Goomba goomba = Add(new Goomba(Floor(game, -1)));
             level.Player.Position = ((IInteractiveObject)goomba).Position - new Vector2(0, Play.Tile * 2);
             int popUps = Play.ScoreGraphics();
             Play.Frames(game, 20);

@@ -118,6 +118,23 @@ namespace MarioSprint0.Tests
         }
 
         /// <summary>
+        /// A running jump to the right: Up held for the first 12 frames and Right throughout, for
+        /// at most the given frames or until the condition holds.
+        /// </summary>
+        public static void JumpRight(Game1 game, int frames, Func<bool> until)
+        {
+            Level level = Level(game);
+            for (int i = 0; i < frames && !until(); i++)
+            {
+                if (i < 12)
+                {
+                    new SetJumpingMarioCommand(level).Execute();
+                }
+                Hold(game, new SetMarioRightCommand(level), 1);
+            }
+        }
+
+        /// <summary>
         /// One frame of the game's update; drawing is left out to keep the tests quick.
         /// </summary>
         public static void Step(Game1 game)

@@ -95,16 +95,7 @@ namespace MarioSprint0.Tests
                 ObjectController.Add(BlockFactory.MakeStairBlock(new Vector2(mario.Position.X + Play.Tile * 3, row * Play.Tile), false));
             }
             SetJumpingMarioCommand jump = new SetJumpingMarioCommand(level);
-            SetMarioRightCommand right = new SetMarioRightCommand(level);
-            for (int i = 0; i < 60 && !mario.state.inWallSlide; i++)
-            {
-                if (i < 12)
-                {
-                    jump.Execute();
-                }
-                right.Execute();
-                Play.Step(game);
-            }
+            Play.JumpRight(game, 60, () => mario.state.inWallSlide);
             Assert.IsType<SmallLeftWallSlideMario>(mario.state);
             Play.Hold(game, jump, 1);
             Assert.IsType<SmallLeftFallingMario>(mario.state);

@@ -99,14 +99,7 @@ namespace MarioSprint0.Tests
             Play.Frames(game, 60);
             Assert.IsType<StationaryPowerUp>(flower.state);
             level.Player.Position -= new Vector2(Play.Tile * 2, 0);
-            for (int i = 0; i < 30; i++)
-            {
-                if (i < 12)
-                {
-                    new SetJumpingMarioCommand(level).Execute();
-                }
-                Play.Hold(game, new SetMarioRightCommand(level), 1);
-            }
+            Play.JumpRight(game, 30, () => false);
             Play.Frames(game, 60);
             Assert.IsType<FireRightIdleMario>(Play.Mario(game).state);
         }
@@ -148,14 +141,7 @@ namespace MarioSprint0.Tests
             Level level = Play.Level(game);
             float poleX = Constant.BackgroundOffset + 198 * Play.Tile;
             level.Player.Position = new Vector2(poleX - 3 * Play.Tile, 12 * Play.Tile);
-            for (int i = 0; i < 60 && LevelPauseState.currentPauseState != 4; i++)
-            {
-                if (i < 12)
-                {
-                    new SetJumpingMarioCommand(level).Execute();
-                }
-                Play.Hold(game, new SetMarioRightCommand(level), 1);
-            }
+            Play.JumpRight(game, 60, () => LevelPauseState.currentPauseState == 4);
             Assert.IsType<SmallRightFlagpoleMario>(Play.Mario(game).state);
             Assert.True(HudData.Score > 200);
             float flagY = level.Flag.Position.Y;

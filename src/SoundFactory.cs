@@ -96,14 +96,16 @@ namespace MarioSprint0
         public static void PauseMusic()
         {
             PlayPauseSound();
-            // Pause, Resume and Stop assume some music has already started; before that
-            // musicInstance is null.
-            musicInstance.Pause();
+            // Before any music has started musicInstance is null, and there is nothing to pause
+            // or resume. Stop assumes some music has already started.
+            if (musicInstance != null)
+                musicInstance.Pause();
         }
         public static void ResumeMusic()
         {
             PlayPauseSound();
-            musicInstance.Resume();
+            if (musicInstance != null)
+                musicInstance.Resume();
         }
         public static void StopMusic()
         {

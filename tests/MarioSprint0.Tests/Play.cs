@@ -27,6 +27,20 @@ namespace MarioSprint0.Tests
         /// </summary>
         public static Game1 Start()
         {
+            Join();
+            for (int i = 0; i < Constant.InformationScreenDuration + 2; i++)
+            {
+                game.RunOneFrame();
+            }
+            return game;
+        }
+
+        /// <summary>
+        /// The game given a new Level joined up as Game1.Initialize does, on its first lives
+        /// screen.
+        /// </summary>
+        public static Game1 Join()
+        {
             Ready();
             Constant.isInformationScreen = true;
             Constant.MarioLives = 3;
@@ -44,10 +58,6 @@ namespace MarioSprint0.Tests
             level.Load();
             ControllerCommandHandler.Initialize(game, level);
             Camera.Initialize();
-            for (int i = 0; i < Constant.InformationScreenDuration + 2; i++)
-            {
-                game.RunOneFrame();
-            }
             return game;
         }
 

@@ -1,6 +1,8 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input;
 using Xunit;
 
 namespace MarioSprint0.Tests
@@ -255,6 +257,33 @@ namespace MarioSprint0.Tests
             Play.Frames(game, 40);
             Assert.Equal(0, LevelPauseState.currentPauseState);
             Assert.True(((IInteractiveObject)goomba).Position.X < where.X);
+            Assert.True(HudData.Time < time);
+        }
+
+        [Fact]
+        public void EnterOnTheFirstLivesScreenPausesAndTheLevelGoesOnOnceResumed()
+        {
+            FieldInfo music = typeof(SoundFactory).GetField("musicInstance", BindingFlags.NonPublic | BindingFlags.Static);
+            if (music.GetValue(null) != null)
+                SoundFactory.StopMusic();
+            music.SetValue(null, null);
+            Game1 game = Play.Join();
+            List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            Play.Frames(game, 10);
+            keys.Add(Keys.Enter);
+            Play.Frames(game, 3);
+            keys.Remove(Keys.Enter);
+            Play.Frames(game, 1);
+            Assert.Equal(3, LevelPauseState.currentPauseState);
+            Assert.True(Constant.isInformationScreen);
+            keys.Add(Keys.Enter);
+            Play.Frames(game, 3);
+            keys.Remove(Keys.Enter);
+            Play.Frames(game, Constant.InformationScreenDuration);
+            Assert.Equal(0, LevelPauseState.currentPauseState);
+            Assert.False(Constant.isInformationScreen);
+            int time = HudData.Time;
+            Play.Frames(game, 61);
             Assert.True(HudData.Time < time);
         }
 

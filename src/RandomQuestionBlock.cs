@@ -127,6 +127,8 @@ namespace MarioSprint0
                 itemPosition.X = basePosition.X + 8;
                 coin = new Coin(itemPosition);
                 coinActive = true;
+                HudData.Coins++;
+                HudData.Score += 100;
             }
             else if (type > 23 && type <= 46)
             {

@@ -67,6 +67,28 @@ namespace MarioSprint0.Tests
         }
 
         [Fact]
+        public void RandomBlockCoinAddsACoinAndAHundredPointsOnce()
+        {
+            Level level = Play.Ready();
+            ObjectController.Initialize(level);
+            RandomQuestionBlock block = BlockFactory.MakeRandomQuestionBlock(new Vector2(0, 480));
+            int coinSeed = Enumerable.Range(0, 100).First(seed => new Random(seed).Next(1, 100) <= 23);
+            typeof(RandomQuestionBlock).GetField("rand", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(block, new Random(coinSeed));
+            int coins = HudData.Coins;
+            int score = HudData.Score;
+            block.Update();
+            block.BumpBlock(true);
+            for (int i = 0; i < 30; i++)
+            {
+                block.Update();
+            }
+            block.BumpBlock(true);
+            Assert.Equal(coins + 1, HudData.Coins);
+            Assert.Equal(score + 100, HudData.Score);
+            Play.Start();
+        }
+
+        [Fact]
         public void VerticalCameraRisesToKeepThePlayerAThirdDownAndNeverFalls()
         {
             Level level = Play.Ready();

@@ -13,7 +13,7 @@ namespace MarioSprint0.Tests
     public class ExtraLevelTests
     {
         [Fact]
-        public void ExtraLevelClimbsWithACameraThatOnlyRisesAndItsWinBlockShowsYouWin()
+        public void ExtraLevelClimbsWithACameraThatOnlyRisesTheHunterFallsToABumpAndTheWinBlockShowsYouWin()
         {
             Game1 game = Play.Start();
             Level level = Play.Level(game);
@@ -24,12 +24,24 @@ namespace MarioSprint0.Tests
             Assert.Equal(Constant.HeightOffset, Camera.YPosition);
             Assert.True(Camera.YPosition > 0);
             Assert.Equal(37 * Play.Tile, level.Player.Position.Y);
-            level.Player.Position = new Vector2(level.Player.Position.X, 20 * Play.Tile);
+            level.Player.Position = new Vector2(level.Player.Position.X, 22 * Play.Tile);
             Play.Frames(game, 2);
             int raised = Camera.YPosition;
             Assert.True(raised < Constant.HeightOffset);
             Play.Frames(game, 60);
             Assert.True(Camera.YPosition <= raised);
+            // From a vanishing block below the Hunter's floor, a jump bumps the brick it walks on.
+            Hunter hunter = Play.Objects().OfType<Hunter>().Single();
+            level.Player.Position = new Vector2(12 * Play.Tile, 27 * Play.Tile);
+            for (int i = 0; i < 100 && hunter.currentPosition.X > level.Player.Position.X + 10; i++)
+            {
+                Play.Step(game);
+            }
+            int score = HudData.Score;
+            Play.Hold(game, new SetJumpingMarioCommand(level), 12);
+            Play.Frames(game, 20);
+            Assert.IsType<BumpedHunter>(hunter.state);
+            Assert.Equal(score + 200, HudData.Score);
             level.Player.Position = new Vector2(21 * Play.Tile, 6 * Play.Tile);
             for (int i = 0; i < 60 && !(level.Player is VictoryMario); i++)
             {

@@ -62,7 +62,7 @@ namespace MarioSprint0
             sprite = MarioFactory.MakeBigLeftIdleMario();
             return 0;
         }
-        public void Idle() { mario.state = new BigLeftIdleMario(mario); }
+        public void Idle() { mario.Position = originalPosition; mario.state = new BigLeftIdleMario(mario); }
         public void Jump()
         {
             SoundFactory.PlayBigJumpSound();

@@ -61,7 +61,7 @@ namespace MarioSprint0
             sprite = MarioFactory.MakeBigRightIdleMario();
             return 0;
         }
-        public void Idle() { mario.state = new BigRightIdleMario(mario); }
+        public void Idle() { mario.Position = originalPosition; mario.state = new BigRightIdleMario(mario); }
         public void Jump()
         {
             SoundFactory.PlayBigJumpSound();

@@ -45,12 +45,14 @@ namespace MarioSprint0
 				timer--;
 			} else {
 				// Any saved vertical speed means he was airborne, so he resumes falling. On the
-				// ground with positive X speed no new state is set and this object stays current.
+				// ground with positive X speed he was skidding, so he goes on skidding.
 				if (tempVelocity.Y == 0) {
 					if (tempVelocity.X < 0) {
 						mario.state = new SmallLeftRunningMario (mario);
 					} else if (tempVelocity.X == 0) {
 						mario.state = new SmallLeftIdleMario (mario);
+					} else {
+						mario.state = new SmallLeftTurningMario (mario);
 					}
 				} else {
 					mario.state = new SmallLeftFallingMario (mario);

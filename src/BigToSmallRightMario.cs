@@ -40,12 +40,14 @@ namespace MarioSprint0
 				timer--;
 			} else {
 				if (tempVelocity.Y == 0) {
-					// A negative saved X speed on the ground sets no new state, so this object
-					// stays current.
+					// A negative saved X speed on the ground means he was skidding, so he goes on
+					// skidding.
 					if (tempVelocity.X > 0) {
 						mario.state = new SmallRightRunningMario (mario);
 					} else if (tempVelocity.X == 0) {
 						mario.state = new SmallRightIdleMario (mario);
+					} else {
+						mario.state = new SmallRightTurningMario (mario);
 					}
 				} else {
 					mario.state = new SmallRightFallingMario (mario);

@@ -127,6 +127,7 @@ namespace MarioSprint0
         {
             this.bumped = false;
             this.bumping = false;
+            this.bumpCount = 8;
             this.currentPosition = this.basePosition;
             this.apexReached = false;
             this.coinActive = false;
@@ -138,7 +139,7 @@ namespace MarioSprint0
         public void Update()
         {
             // here is the block moving and bumping program
-            if (this.bumping && this.bumped == false)
+            if (this.bumping)
             {
                 if (this.currentPosition.Y > this.basePosition.Y - 10 && this.apexReached == false)
                 {
@@ -182,8 +183,8 @@ namespace MarioSprint0
             // final drawing program
             Rectangle finalResult = new Rectangle((int)currentPosition.X - Camera.XPosition, (int)currentPosition.Y - Camera.YPosition, this.Width, this.Height); // width and height of final object
             
-            // only animate coin if we still have coins left
-            if (this.bumpCount > 0 && this.bumping)
+            // only animate coin while a bump pays one out
+            if (this.bumping)
             {
                 this.coin.Draw();
                 this.coinActive = true;

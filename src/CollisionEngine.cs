@@ -32,33 +32,24 @@ namespace MarioSprint0 {
         }
 
         /// <summary>
-        /// Puts the new collision in its place by halving the search range; the list is meant to go
-        /// from biggest overlap to smallest.
+        /// Puts the new collision in its place by halving the search range; the list goes from
+        /// biggest overlap to smallest.
         /// </summary>
         private void InsertionSort(Collision c) {
             int left = 0;
             int mid = collisionStack.Count/2;
-            int right = 0;
+            int right = collisionStack.Count;
 
-            if(collisionStack.Count > 0) {
-                right = collisionStack.Count - 1;
-            }
-
-            while(left != mid&& right != mid) {
-                if(c.priority <= collisionStack.ElementAt(mid).priority && c.priority >= collisionStack.ElementAt(right).priority) {
-                    left = mid;
+            while(left != right) {
+                if(c.priority < collisionStack.ElementAt(mid).priority) {
+                    left = mid + 1;
                 }else {
                     right = mid;
                 }
                 mid = (right + left) / 2;
             }
             // An empty list takes the new collision at index 0.
-            if (collisionStack.Count > 0 && c.priority < collisionStack.ElementAt(mid).priority)
-            {
-                collisionStack.Insert(mid + 1, c);
-            } else {
-                collisionStack.Insert(mid, c);
-            }
+            collisionStack.Insert(mid, c);
         }
 
         public static CollisionEngine GetInstance() {

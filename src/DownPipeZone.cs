@@ -22,10 +22,10 @@ namespace MarioSprint0
         private int zoneWidth = Constant.ZoneWidthHeight;
 
         public int Width
-        { get { return zoneWidth; } }
+        { get { return (int)(zoneWidth * Constant.Scale); } }
 
         public int Height
-        { get { return zoneHeight;  } }
+        { get { return (int)(zoneHeight * Constant.Scale);  } }
 
         #endregion
 

@@ -72,6 +72,7 @@ namespace MarioSprint0
 
 		public void Idle()
 		{
+			mario.Position = originalPosition;
 			mario.state = new FireLeftIdleMario (mario);
 		}
 

@@ -67,6 +67,7 @@ namespace MarioSprint0
 
         public void Idle()
         {
+            mario.Position = originalPosition;
             mario.state = new FireRightIdleMario(mario);
         }
 

@@ -109,12 +109,12 @@ namespace MarioSprint0
                 // handler, so holding Start toggles it once per press.
                 if (button == Buttons.Start)
                     HandlePauseScreen(button, commandFromKey);
-                else if (button == Buttons.RightTrigger)
+                else if (button == Buttons.RightTrigger && LevelPauseState.currentPauseState != 3)
                     HandleFireball(commandFromKey);
                 else
                 {
                     // While the pause state is 3 only Back, the quit button, still runs; other
-                    // mapped buttons are ignored.
+                    // mapped buttons, the right trigger too, are ignored.
                     if (LevelPauseState.currentPauseState != 3 || button == Buttons.Back)
                     {
                         commandFromKey.Execute();

@@ -3,7 +3,7 @@ using Microsoft.Xna.Framework;
 namespace MarioSprint0
 {
     /// <summary>
-    /// An enemy that patrols, jumps at the player when the player is level or below, and can be
+    /// An enemy that patrols, jumps at the player when the player is level or above, and can be
     /// knocked out.
     /// </summary>
     class Hunter : IEnemy
@@ -44,8 +44,8 @@ namespace MarioSprint0
             }
             currentPosition = Vector2.Add(currentPosition, Velocity);
             state.Update();
-            // Screen Y grows downward, so this fires when the player is at the Hunter's height or
-            // lower; TakeDamage starts the attack here.
+            // Screen Y grows downward, so this fires when the player's top is at the Hunter's height
+            // or higher; TakeDamage starts the attack here.
             if (level.Player.Position.Y <= currentPosition.Y)
             {
                 state.TakeDamage();

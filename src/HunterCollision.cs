@@ -53,12 +53,12 @@ namespace MarioSprint0
             {
                 hunter.TurnLeft();
             }
-            else if (side == CollisionSide.Top && ((IBlock)other).Solid)
+            else if (side == CollisionSide.Top && other is IBlock && ((IBlock)other).Solid)
             {
                 hunter.currentPosition.Y = other.Position.Y - hunter.state.Height;
                 hunter.Velocity = new Vector2(hunter.horizontalVelocity, 0);
             }
-            if (side == CollisionSide.Top && ((IBlock)other).IsBumping == true)
+            if (side == CollisionSide.Top && other is IBlock && ((IBlock)other).IsBumping == true)
             {
                 if (((IBlock)other).Position.X > hunter.currentPosition.X)
                 {

@@ -73,7 +73,7 @@ namespace MarioSprint0
             {
                 if (key == Keys.Enter)
                     HandlePauseScreen(key, commandFromKeys);
-                else if (key == Keys.OemPeriod)
+                else if (key == Keys.OemPeriod && LevelPauseState.currentPauseState != 3)
                     HandleFireball(commandFromKeys);
                 else
                 {

@@ -91,7 +91,7 @@ namespace MarioSprint0
         public static IAnimatedSprite MakeBigLeftTurningMario()
         {
             frameCount = 1;
-            Rectangle marioSize = new Rectangle(0, 496, Constant.MarioWidth, Constant.BigMarioHeight);
+            Rectangle marioSize = new Rectangle(0, 528, Constant.MarioWidth, Constant.BigMarioHeight);
             marioSprite = new AnimatedSprite(spriteBatch, marioSpriteSheet, frameCount, marioSize);
             return marioSprite;
         }
@@ -161,7 +161,7 @@ namespace MarioSprint0
         public static IAnimatedSprite MakeBigRightTurningMario()
         {
             frameCount = 1;
-            Rectangle marioSize = new Rectangle(0, 528, Constant.MarioWidth, Constant.BigMarioHeight);
+            Rectangle marioSize = new Rectangle(0, 496, Constant.MarioWidth, Constant.BigMarioHeight);
             marioSprite = new AnimatedSprite(spriteBatch, marioSpriteSheet, frameCount, marioSize);
             return marioSprite;
         }

@@ -298,19 +298,17 @@ namespace MarioSprint0
         }
 
         /// <summary>
-        /// The object leaves the main lists and is added to the physics-exempt list, which is never
-        /// updated or drawn, so it drops out of the frame until Add is called again.
+        /// The object stays in its list, still updated, drawn and collided, and is added to the
+        /// physics-exempt list until Add is called again.
         /// </summary>
         public static void RemovePhysics(IInteractiveObject obj)
         {
             if (obj is IDynamicObject)
             {
-                dynamicList.Remove((IDynamicObject)obj);
                 noPhysicsList.Add(((IDynamicObject)obj));
             }
             else if (obj is IStaticObject)
             {
-                staticList.Remove((IStaticObject)obj);
                 noPhysicsList.Add(((IStaticObject)obj));
             }
         }

@@ -54,12 +54,14 @@ namespace MarioSprint0
                 // Any vertical speed at all, up or down, resumes as falling once grown.
                 if (tempVelocity.Y == 0.0f)
                 {
-                    // If Y speed is zero but X speed is positive, no branch applies, and
-                    // mario.state stays on this object.
+                    // If Y speed is zero but X speed is positive, he was skidding and goes on
+                    // skidding.
                     if (tempVelocity.X < 0.0f)
                         mario.state = new BigLeftRunningMario(mario);
                     else if (tempVelocity.X == 0.0f)
                         mario.state = new BigLeftIdleMario(mario);
+                    else
+                        mario.state = new BigLeftTurningMario(mario);
                 }
                 else
                     mario.state = new BigLeftFallingMario(mario);
@@ -67,8 +69,7 @@ namespace MarioSprint0
                 // The speed is restored after the state change, so the new big state starts with
                 // the momentum from before the grow.
                 mario.Velocity = tempVelocity;
-                // This ends the pause for the rest of the level. It runs on every Update once the
-                // timer reaches zero.
+                // This ends the pause for the rest of the level.
                 LevelPauseState.SetAllUpdateState();
             }
         }

@@ -55,12 +55,14 @@ namespace MarioSprint0
                 // moving vertically.
                 if (tempVelocity.Y == 0.0f)
                 {
-                    // If Y speed is zero but X speed is negative, neither branch matches, so
-                    // mario.state stays on this object.
+                    // If Y speed is zero but X speed is negative, he was skidding and goes on
+                    // skidding.
                     if (tempVelocity.X > 0.0f)
                         mario.state = new BigRightRunningMario(mario);
                     else if (tempVelocity.X == 0.0f)
                         mario.state = new BigRightIdleMario(mario);
+                    else
+                        mario.state = new BigRightTurningMario(mario);
                 }
                 else
                     mario.state = new BigRightFallingMario(mario);
@@ -68,8 +70,7 @@ namespace MarioSprint0
                 // The speed is restored after the new state is chosen, so the player carries on
                 // with the momentum from before the grow.
                 mario.Velocity = tempVelocity;
-                // This releases the level pause. It is called again on every Update for as long as
-                // this state stays current.
+                // This releases the level pause.
                 LevelPauseState.SetAllUpdateState();
             }
         }

@@ -72,7 +72,7 @@ namespace MarioSprint0
                 // Five frames must pass before the bump sound can play again.
                 soundDelay = 5;
             }
-            if (!bumping)
+            if (!bumping && !bumped)
             {
                 bumping = true;
             }

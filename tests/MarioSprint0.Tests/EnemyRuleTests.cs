@@ -87,6 +87,8 @@ namespace MarioSprint0.Tests
             Hunter hunter = new Hunter(new Vector2(level.Player.Position.X + 300, 0), level);
             hunter.CollideWith(new HunterCollideZone(Vector2.Zero), CollisionSide.Right);
             Assert.IsType<RightMovingHunter>(hunter.state);
+            hunter.CollideWith(new HunterCollideZone(Vector2.Zero), CollisionSide.Top);
+            Assert.IsType<RightMovingHunter>(hunter.state);
             hunter.state = new AttackingHunter(hunter);
             Assert.Equal(-10, hunter.HunterAttackXVelocity);
             hunter.Update();

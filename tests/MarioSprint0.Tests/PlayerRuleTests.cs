@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
 using Microsoft.Xna.Framework;
 using Xunit;
 
@@ -26,6 +29,26 @@ namespace MarioSprint0.Tests
             Assert.Same(sliding, mario.state);
             mario.state.Flagpole();
             Assert.IsType(pole, mario.state);
+            LevelPauseState.SetAllUpdateState();
+        }
+
+        [Theory]
+        [InlineData(typeof(BigToSmallLeftMario), 3, typeof(SmallLeftTurningMario))]
+        [InlineData(typeof(BigToSmallRightMario), -3, typeof(SmallRightTurningMario))]
+        [InlineData(typeof(SmallToBigLeftMario), 3, typeof(BigLeftTurningMario))]
+        [InlineData(typeof(SmallToBigRightMario), -3, typeof(BigRightTurningMario))]
+        public void ShrinkAndGrowOnTheGroundAgainstTheFacingEndInASkid(Type change, float speed, Type skid)
+        {
+            MarioPlayer mario = new MarioPlayer(Vector2.Zero, Play.Ready());
+            mario.Velocity = new Vector2(speed, 0);
+            IMarioState changing = (IMarioState)Activator.CreateInstance(change, mario);
+            mario.state = changing;
+            for (int i = 0; i <= 45; i++)
+            {
+                changing.Update();
+            }
+            Assert.IsType(skid, mario.state);
+            Assert.Equal(speed, mario.Velocity.X);
             LevelPauseState.SetAllUpdateState();
         }
 
@@ -81,6 +104,20 @@ namespace MarioSprint0.Tests
             Assert.Equal(432, mario.Position.X);
             Collide(mario, block, new Vector2(480 + 48 - 5, 490), Vector2.Zero);
             Assert.Equal(528, mario.Position.X);
+        }
+
+        [Fact]
+        public void CollisionsAreQueuedFromTheBiggestOverlapDown()
+        {
+            CollisionEngine engine = CollisionEngine.GetInstance();
+            MarioPlayer mario = new MarioPlayer(Vector2.Zero, Play.Ready());
+            foreach (int at in new[] { 40, 30, 10, 45 })
+            {
+                engine.MakeCollisions(mario, BlockFactory.MakeStairBlock(new Vector2(at, at), false));
+            }
+            List<Collision> queued = (List<Collision>)typeof(CollisionEngine).GetField("collisionStack", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(engine);
+            Assert.Equal(new[] { 38 * 38, 18 * 18, 8 * 8, 3 * 3 }, queued.Select(c => c.priority));
+            queued.Clear();
         }
 
         private static void Collide(MarioPlayer mario, IBlock block, Vector2 position, Vector2 velocity)

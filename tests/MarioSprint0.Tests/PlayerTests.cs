@@ -78,6 +78,10 @@ namespace MarioSprint0.Tests
             Play.Frames(game, 60);
             Assert.True(mario.IsBig());
             Assert.Equal(1000, HudData.Score);
+            float standing = mario.Position.Y;
+            Play.Hold(game, new SetCrouchingMarioCommand(level), 3);
+            mario.Idle();
+            Assert.Equal(standing, mario.Position.Y);
             Play.Hold(game, new SetCrouchingMarioCommand(level), 3);
             Assert.IsType<BigRightCrouchingMario>(mario.state);
             Assert.True(mario.Height < Constant.BigMarioHeight * Constant.Scale);
@@ -242,6 +246,7 @@ namespace MarioSprint0.Tests
         {
             Game1 game = Play.Start();
             Level level = Play.Level(game);
+            Play.PowerUp(game, true);
             Goomba goomba = new Goomba(level.Player.Position + new Vector2(Play.Tile * 8, 0));
             ObjectController.Add(goomba);
             Play.Frames(game, 5);
@@ -253,6 +258,12 @@ namespace MarioSprint0.Tests
             Assert.Equal(3, LevelPauseState.currentPauseState);
             Assert.Equal(where, ((IInteractiveObject)goomba).Position);
             Assert.Equal(time, HudData.Time);
+            List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            keys.Add(Keys.OemPeriod);
+            Play.Frames(game, 2);
+            keys.Remove(Keys.OemPeriod);
+            Play.Frames(game, 1);
+            Assert.Equal(0, Constant.FireballCount);
             pause.Execute();
             Play.Frames(game, 40);
             Assert.Equal(0, LevelPauseState.currentPauseState);

@@ -38,7 +38,7 @@ namespace MarioSprint0.Tests
         }
 
         [Fact]
-        public void QuestionAndCoinBlocksPayOncePerBumpUntilUsed()
+        public void QuestionCoinAndStarBlocksPayOncePerBumpUntilUsed()
         {
             Play.Ready();
             HudData.Coins = 0;
@@ -57,6 +57,21 @@ namespace MarioSprint0.Tests
                 Updates(coins, 22);
             }
             Assert.Equal(9, HudData.Coins);
+            Assert.False(coins.IsBumping);
+            coins.ResetBlock();
+            for (int i = 0; i < 10; i++)
+            {
+                coins.BumpBlock(true);
+                Updates(coins, 22);
+            }
+            Assert.Equal(17, HudData.Coins);
+            StarBlock star = BlockFactory.MakeStarBlock(new Vector2(0, 480));
+            for (int i = 0; i < 2; i++)
+            {
+                star.BumpBlock(true);
+                Updates(star, 22);
+            }
+            Assert.False(star.IsBumping);
         }
 
         [Fact]
@@ -74,7 +89,7 @@ namespace MarioSprint0.Tests
             ObjectController.Add(goomba);
             Assert.Single(Play.Objects());
             ObjectController.RemovePhysics(goomba);
-            Assert.Empty(Play.Objects());
+            Assert.Contains(goomba, Play.Objects());
             ObjectController.Add(goomba);
             ObjectController.Remove(goomba);
             Assert.Empty(Play.Objects());

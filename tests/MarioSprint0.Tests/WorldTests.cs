@@ -110,7 +110,7 @@ namespace MarioSprint0.Tests
             Game1 game = Play.Start();
             Level level = Play.Level(game);
             float overworld = Constant.BackgroundOffset;
-            level.Player.Position = new Vector2(overworld + 57.5f * Play.Tile, 8 * Play.Tile);
+            level.Player.Position = new Vector2(overworld + 58 * Play.Tile + 1, 8 * Play.Tile);
             Play.Frames(game, 5);
             Play.Hold(game, new SetCrouchingMarioCommand(level), 1);
             Assert.IsType<DownPipeMario>(level.Player);

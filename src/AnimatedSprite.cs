@@ -64,12 +64,9 @@ namespace MarioSprint0
             Rectangle destRect = new Rectangle((int)position.X - Camera.XPosition + Width / 2, (int)position.Y - Camera.YPosition + Height / 2, Width, Height);
             spriteBatch.Begin();
 
-            // Debug 
-            spriteBatch.Draw(spriteSheet, new Rectangle((int)position.X - Camera.XPosition, (int)position.Y - Camera.YPosition, 2, 2), sourceRectangle, Color.Red, 0, new Vector2(0, 0), SpriteEffects.None, 0);
-
             // The origin is in source-texture pixels, so it uses the unscaled source size rather
             // than Width and Height.
-            spriteBatch.Draw(spriteSheet, destRect, sourceRectangle, Color.White, rotationAngle, new Vector2(sourceRectangle.Width / 2, sourceRectangle.Height / 2), SpriteEffects.None, 0);
+            spriteBatch.Draw(spriteSheet, destRect, sourceRectangle, tintColor, rotationAngle, new Vector2(sourceRectangle.Width / 2, sourceRectangle.Height / 2), SpriteEffects.None, 0);
             spriteBatch.End();
         }
 

@@ -81,7 +81,7 @@ namespace MarioSprint0
         public void MakeSmall() { mario.state = new SmallLeftIdleMario(mario); }
         public void MakeDead() { mario.state = new DeadMario(mario); }
         public void Reset() {mario.state = new SmallRightIdleMario(mario);}
-        public void Flagpole() { mario.state = new BigLeftFlagpoleMario(mario); }
+        public void Flagpole() { mario.Position = originalPosition; mario.state = new BigLeftFlagpoleMario(mario); }
         /// <summary>
         /// Falling while crouched keeps this state, so the crouch offset stays in place.
         /// </summary>

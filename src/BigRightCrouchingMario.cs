@@ -78,7 +78,7 @@ namespace MarioSprint0
         public void MakeSmall() { mario.state = new SmallRightIdleMario(mario); }
         public void MakeDead() { mario.state = new DeadMario(mario); }
         public void Reset() {mario.state = new SmallRightIdleMario(mario);}
-        public void Flagpole() { mario.state = new BigRightFlagpoleMario(mario); }
+        public void Flagpole() { mario.Position = originalPosition; mario.state = new BigRightFlagpoleMario(mario); }
         /// <summary>
         /// Falling leaves the crouch in place, and the offset is kept.
         /// </summary>

@@ -60,11 +60,7 @@ namespace MarioSprint0
         }
         public void Crouch() { mario.state = this; }
         public void PowerUp() {mario.state = new FireRightFallingMario(mario); mario.SetBigToFireMario();}
-        /// <summary>
-        /// The shrink here produces the left-facing small fall, unlike the right-facing mapping
-        /// used by the other right states.
-        /// </summary>
-        public void MakeSmall() {mario.state = new SmallLeftFallingMario(mario);}
+        public void MakeSmall() {mario.state = new SmallRightFallingMario(mario);}
         public void MakeDead() {mario.state = new DeadMario(mario);}
         public void Reset() {mario.state = new SmallRightIdleMario(mario);}
         public void Flagpole() { mario.state = new BigRightFlagpoleMario(mario); }

@@ -78,14 +78,13 @@ namespace MarioSprint0
 
 		public void PowerUp()
 		{
-			// Power-up and shrink map to left-turning states rather than right-turning ones.
-			mario.state = new FireLeftTurningMario (mario);
+			mario.state = new FireRightTurningMario (mario);
 			mario.SetBigToFireMario ();
 		}
 
 		public void MakeSmall()
 		{
-			mario.state = new SmallLeftTurningMario (mario);
+			mario.state = new SmallRightTurningMario (mario);
 		}
 
 		public void MakeDead()

@@ -39,7 +39,7 @@ namespace MarioSprint0
         public void Load()
         {
             // The path is relative to the working directory, so the file must sit beside the
-            // executable. The reader is never closed, so the file stays open after loading.
+            // executable.
             StreamReader reader = new StreamReader("ExtraWorld.csv"); // open the csv file to read level data
             // Each line of the file is one tile row, so y counts rows, not pixels.
             int y = 0; // track where the tile is on the grid
@@ -223,6 +223,7 @@ namespace MarioSprint0
 
                 y++;
             }
+            reader.Close();
             // Run after every object is added, so the camera is switched to vertical for this
             // level only.
             Camera.SetToVertical();

@@ -113,11 +113,10 @@ namespace MarioSprint0
             rightFireTop = new BlueRightFireball(fireTarget, true);
             ObjectController.Add(rightFireTop);
 
-            // Resets the aim point for the next volley. The X offset is 9 here against 8 in the
-            // constructor, so later volleys sit one pixel right of the first.
+            // Resets the aim point for the next volley, as in the constructor.
             fireTarget = this.basePosition;
             fireTarget.Y -= 17;
-            fireTarget.X += 9;
+            fireTarget.X += 8;
         }
         public void Update()
         {

@@ -118,6 +118,7 @@ namespace MarioSprint0
 
 		public void Flagpole()
 		{
+			mario.Position = originalPosition;
 			mario.state = new FireLeftFlagpoleMario (mario);
 		}
 

@@ -117,7 +117,7 @@ namespace MarioSprint0
             mario.state = this;
         }
 
-        public bool IsBig() { return true; }
+        public bool IsBig() { return false; }
         int IMarioState.Height
         {
             get { return sprite.Height; }

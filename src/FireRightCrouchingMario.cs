@@ -112,6 +112,7 @@ namespace MarioSprint0
 
         public void Flagpole()
         {
+            mario.Position = originalPosition;
             mario.state = new FireRightFlagpoleMario(mario);
         }
 

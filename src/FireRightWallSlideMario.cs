@@ -111,7 +111,7 @@ namespace MarioSprint0
         {
             mario.state = this;
         }
-        public bool IsBig() { return true; }
+        public bool IsBig() { return false; }
 
         int IMarioState.Height
         {

@@ -47,11 +47,11 @@ namespace MarioSprint0
         {
             // The side is taken from the Goomba's point of view, so a hit on the right side turns
             // it the other way through TurnRight.
-            if (side == CollisionSide.Right)
+            if (side == CollisionSide.Right && ((IBlock)other).Solid)
             {
                 goomba.TurnRight();
             }
-            else if (side == CollisionSide.Left)
+            else if (side == CollisionSide.Left && ((IBlock)other).Solid)
             {
                 goomba.TurnLeft();
             }

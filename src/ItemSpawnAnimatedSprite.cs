@@ -77,7 +77,7 @@ namespace MarioSprint0
 
         public void Draw(Vector2 position, Color tintColor, float angle)
         {
-            Rectangle destinationRectangle = new Rectangle((int)position.X - Camera.XPosition, (int)position.Y, this.Width, this.Height);
+            Rectangle destinationRectangle = new Rectangle((int)position.X - Camera.XPosition, (int)position.Y - Camera.YPosition, this.Width, this.Height);
             spriteBatch.Begin();
 
             spriteBatch.Draw(spriteSheet, destinationRectangle, movingSourceRectangle, tintColor);
@@ -103,6 +103,7 @@ namespace MarioSprint0
                     currentFrame = 0;
                 }
                 timer = 1;
+                movingSourceRectangle.X = sourceRectangle.X;
 
                 // Moves down 2 pixels per frame advance until it reaches the frame row, then
                 // stays; it can pass the row by one pixel if the height is odd.

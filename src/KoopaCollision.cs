@@ -43,11 +43,11 @@ namespace MarioSprint0
 
         private void BlockCollision(IInteractiveObject other, CollisionSide side)
         {
-            if (side == CollisionSide.Right)
+            if (side == CollisionSide.Right && ((IBlock)other).Solid)
             {
                 koopa.TurnRight();
             }
-            else if (side == CollisionSide.Left)
+            else if (side == CollisionSide.Left && ((IBlock)other).Solid)
             {
                 koopa.TurnLeft();
             }

@@ -96,6 +96,7 @@ namespace MarioSprint0
         public void Next()
         {
             currentLevel.NextLevel();
+            winCounter = 0;
             Constant.checkPoint = false;
             ObjectController.Reset();
             Load();

@@ -36,7 +36,7 @@ namespace MarioSprint0
         /// </summary>
         public void Load()
         {
-            // The path is relative to the working directory. The reader is never closed.
+            // The path is relative to the working directory.
             StreamReader reader = new StreamReader("World1-1.csv"); // open the csv file to read level data
             // y counts tile rows, one per line of the file.
             int y = 0; // track where the tile is on the grid
@@ -214,6 +214,7 @@ namespace MarioSprint0
 
                 y++;
             }
+            reader.Close();
         }
         
         /// <summary>

@@ -114,8 +114,8 @@ namespace MarioSprint0
         }
 
         /// <summary>
-        /// Removing inside the loop shifts later items down by one, so the item after a removed one
-        /// is skipped until the next frame.
+        /// Removing inside the loop shifts later items down by one, so the index steps back to
+        /// reach the item after a removed one.
         /// </summary>
         private static void NoPauseUpdate()
         {
@@ -132,6 +132,7 @@ namespace MarioSprint0
                         Constant.FireballCount = fireballs - 1;
                     }
                     Remove(dynamicList.ElementAt(count)); // Removes dead objects
+                    count--;
                 }
                 else
                 {
@@ -155,6 +156,7 @@ namespace MarioSprint0
                             fireballs = Constant.FireballCount;
                             Constant.FireballCount = fireballs - 1;
                             Remove(dynamicList.ElementAt(count)); // Removes dead objects
+                            count--;
                         }
                         else
                         {

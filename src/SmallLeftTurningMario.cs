@@ -86,9 +86,7 @@ namespace MarioSprint0
 
         public void PowerUp()
         {
-            // Growing from this state uses the right-facing grow animation, unlike the other
-            // left-facing states.
-            mario.state = new SmallToBigRightMario(mario);
+            mario.state = new SmallToBigLeftMario(mario);
         }
 
         public void MakeSmall()

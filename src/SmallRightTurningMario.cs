@@ -86,9 +86,7 @@ namespace MarioSprint0
 
         public void PowerUp()
         {
-            // Growing from here uses the left-facing grow animation, unlike the other right-facing
-            // states.
-            mario.state = new SmallToBigLeftMario(mario);
+            mario.state = new SmallToBigRightMario(mario);
         }
 
         public void MakeSmall()

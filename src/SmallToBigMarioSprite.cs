@@ -91,9 +91,8 @@ namespace MarioSprint0
 
         public void Draw(Vector2 position, Color tintColor, float drawAngle)
         {
-            // Unlike the two-argument overload, no camera Y offset is applied, and drawAngle is
-            // not used.
-            Rectangle destinationRectangle = new Rectangle((int)position.X - Camera.XPosition, (int)position.Y + ((Constant.BigMarioHeight - Constant.SmallMarioHeight) * (int)Constant.Scale), this.Width, this.Height);
+            // drawAngle is not used.
+            Rectangle destinationRectangle = new Rectangle((int)position.X - Camera.XPosition, (int)position.Y - Camera.YPosition + ((Constant.BigMarioHeight - Constant.SmallMarioHeight) * (int)Constant.Scale), this.Width, this.Height);
             spriteBatch.Begin();
             if (spriteState == (int)sprites.smallMario)
             {

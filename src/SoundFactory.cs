@@ -196,7 +196,8 @@ namespace MarioSprint0
 
         public static void PlayHunterGrowl()
         {
-            // Only the most recent growl can be stopped; earlier instances keep playing.
+            // The growl before is stopped first, so the one kept here is the only one playing.
+            StopHunterGrowl();
             hunterGrowlInstance = hunterGrowl.CreateInstance();
             hunterGrowlInstance.Play();
         }

@@ -12,6 +12,11 @@ namespace MarioSprint0.Tests
     /// </summary>
     public class PlayerTests
     {
+        /// <summary>
+        /// The keys MonoGame's keyboard state reports as held, the list KeyboardController reads.
+        /// </summary>
+        private static readonly List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+
         [Fact]
         public void RunsSkidsStopsByFrictionAndTheCameraScrollsRightOnly()
         {
@@ -258,7 +263,6 @@ namespace MarioSprint0.Tests
             Assert.Equal(3, LevelPauseState.currentPauseState);
             Assert.Equal(where, ((IInteractiveObject)goomba).Position);
             Assert.Equal(time, HudData.Time);
-            List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             keys.Add(Keys.OemPeriod);
             Play.Frames(game, 2);
             keys.Remove(Keys.OemPeriod);
@@ -279,7 +283,6 @@ namespace MarioSprint0.Tests
                 SoundFactory.StopMusic();
             music.SetValue(null, null);
             Game1 game = Play.Join();
-            List<Keys> keys = (List<Keys>)typeof(Keyboard).GetField("_keys", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Play.Frames(game, 10);
             keys.Add(Keys.Enter);
             Play.Frames(game, 3);
